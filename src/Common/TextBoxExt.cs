@@ -1,0 +1,18 @@
+namespace ONVIFConfigurationTool.Common
+{
+    /// <summary>
+    /// TextBoxExtクラスのカスタマイズクラス
+    /// </summary>
+    public class TextBoxExt : System.Windows.Forms.TextBox
+    {
+        #region コンストラクタ
+
+        /// <summary>
+        /// デフォルトコンストラクタ
+        /// </summary>
+        public TextBoxExt()
+        {
+        }
+        #endregion
+    }
+}
