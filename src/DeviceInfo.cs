@@ -1,14 +1,9 @@
 using ONVIF;
 using ONVIF.DeviceService;
 using ONVIF.ONVIF_Schema;
-using ONVIF.DiscoveryService;
-using ONVIF.WebServiceClientLib;
-using ONVIF.TTHelper;
 using System;
 using System.Security.Policy;
-using ONVIF.DeviceIOService;
 using ONVIF.EventService;
-using ONVIF.EventWSNHelper.WSNTopicHelpImplement;
 using ONVIF.Media2Service;
 using ONVIF.MediaService;
 using System.ServiceModel.Channels;

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using ONVIF_Discovery;
 using ONVIF.MediaService;
-using ONVIF_Web_Service;
 using ONVIF.ONVIF_Schema;
 
 namespace ONVIFConfigurationTool

@@ -4,9 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using ONVIF_Discovery;
 using ONVIF.MediaService;
-using ONVIF_Web_Service;
 using ONVIF.ONVIF_Schema;
 using ONVIFConfigurationTool.Common;
 

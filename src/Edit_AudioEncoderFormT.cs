@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using ONVIFConfigurationTool.Common;
 
 using ONVIF.ONVIF_Schema;
-using ONVIF.Service;
-using ONVIF.Device;
 using ONVIF.Media2Service;
-using ONVIF.DiscoveryClass;
 
 namespace ONVIFConfigurationTool
 {

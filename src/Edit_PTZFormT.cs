@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 
-using ONVIF_DiscoveryLIB;
-using ONVIF_DiscoveryLIB.Common;
 using ONVIF.ONVIF_Schema;
-using ONVIF.Media;
 using ONVIF.PTZ;
 using ONVIFConfigurationTool.Common;
 

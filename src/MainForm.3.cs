@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ONVIF;
 using ONVIF.ONVIF_Schema;
-using ONVIF.XAddr;
 using ONVIF.Discovery;
-using ONVIF.XMLUtility;
 using ONVIFConfigurationTool.Common;
 
 namespace ONVIFConfigurationTool

@@ -7,22 +7,11 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using ONVIF;
 using ONVIF.Discovery;
-using ONVIF.Device;
-using DeviceManagementService;
 using ONVIF.Media2Service;
 using ONVIF.MediaService;
 using ONVIF.PTZ;
-using ONVIF.Events;
-using ONVIF.ImagingService;
-using ONVIF.DeviceIO;
 using ONVIF.ONVIF_Schema;
 using ONVIF_WSLIB;
-using ONVIF_WSLIB.ADDRESSING;
-using ONVIF_WSLIB.SECURITY;
-using ONVIF_WSLIB.SECURITY.PASSWORDDIGEST;
-using ONVIF_WSLIB.SOAP;
-using ONVIF_WSLIB.WSDL.ONVIF_2_0_0;
-using ONVIF_WSLIB.WSDL.ONVIF_18_12;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -30,8 +19,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using ONVIFConfigurationTool.Common;
 using ONVIFConfigurationTool.DataClass;
 using System.ServiceModel;
-using ONVIF.Imaging;
-using ONVIF.Events12;
 #endregion
 
 namespace ONVIFConfigurationTool

@@ -6,7 +6,6 @@ namespace ONVIFConfigurationTool
     using System.Reflection;
     using System.Windows.Forms;
 
-    using ONVIF.DiscoveryService;
     using ONVIF.DeviceService;
     using ONVIF.EventService;
     using ONVIF.MediaService;

@@ -1,16 +1,9 @@
 using ONVIF;
 using ONVIF.Discovery;
-using ONVIF.DiscoveryExpanded;
-using ONVIF.Events;
 using ONVIF.Media2Service;
-using ONVIF.ONVIF_Common;
 using ONVIF.ONVIF_Schema;
-using ONVIF.PTZService;
-using ONVIF.RemoteDeviceService;
 using ONVIFConfigurationTool.Common;
 using ONVIFConfigurationTool.DataClass;
-using ONVIFUtility;
-using ONVIFWSLibrary;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -396,7 +389,7 @@ namespace ONVIFConfigurationTool
             {
                 // Any exception while reading adapters is swallowed. The pruning below then works
                 // only with the addresses collected before the failure.
-                foreach (NetworkInterface networkInterface in NetworkInterface.GetAllNetworkInterfaces())
+                foreach (System.Net.NetworkInformation.NetworkInterface networkInterface in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
                 {
                     if (networkInterface.NetworkInterfaceType != NetworkInterfaceType.Loopback)
                     {

@@ -8,36 +8,16 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 
 using ONVIF;
-using ONVIF.WS_UsernameToken;
-using ONVIF.DeviceManagement;
-using ONVIF.DeviceIO;
-using ONVIF.NetworkInterface;
 using ONVIF.PTZ;
-using ONVIF.ImagingV10;
-using ONVIF.Events;
-using ONVIF.Recording;
 using ONVIF.ONVIF_Schema;
 
 using ONVIF_WSLIB.ONVIF;
-using ONVIF_WSLIB.DataOperations;
-using ONVIF_WSLIB.Versions;
-using ONVIF_WSLIB.Spec.HTTPDigest;
-using ONVIF_WSLIB.CustomChannel.WS_Security;
-using ONVIF_WSLIB.CustomChannel.ExtendedXmlDictionaryReaderQuotasDefinition;
-using ONVIF_WSLIB.CustomChannel.SoapCustomTextMessage;
-using ONVIF_WSLIB.ExtendFormSample;
-using ONVIF_WSLIB.MsgBox;
 
 using ONVIF.Discovery;
 
 using ONVIFConfigurationTool.Properties;
 using ONVIFConfigurationTool.DataClass;
-using ONVIFConfigurationTool.DataOperators;
-using ONVIFConfigurationTool.DataHolder;
-using ONVIFConfigurationTool.ExceptionManager;
 
-using TextFormat;
-using ONVIFConfigurationTool.Version;
 
 
 namespace ONVIFConfigurationTool

@@ -1,0 +1,19 @@
+namespace ONVIFConfigurationTool.Common
+{
+    /// <summary>
+    /// ComboBoxクラスのカスタマイズクラス
+    /// </summary>
+    public class ComboBoxExt : System.Windows.Forms.ComboBox
+    {
+        #region コンストラクタ
+
+        /// <summary>
+        /// デフォルトコンストラクタ
+        /// </summary>
+        public ComboBoxExt()
+        {
+        }
+
+        #endregion
+    }
+}
