@@ -21,10 +21,14 @@ namespace ONVIFConfigurationTool
         {
             get { return _column; }
             // Assigning the same column again cycles the order Ascending, Descending, None, then
-            // Ascending. Assigning a different column keeps the current order.
+            // Ascending. Assigning a different column starts it Ascending.
             set
             {
-                if (_column == value)
+                if (_column != value)
+                {
+                    _order = SortOrder.Ascending;
+                }
+                else
                 {
                     if (_order == SortOrder.Ascending)
                     {

@@ -721,10 +721,8 @@ namespace ONVIFConfigurationTool
                 {
                     this.tableLayoutPanel_SelectConfigurationT.Refresh();
 
-                    // The guard checks ProfileList, but the combo box is filled from
-                    // MediaProfileList. The two lists are expected to be populated together on
-                    // DeviceInfo.
-                    if ((deviceinfo != null) && (deviceinfo.ProfileList != null) && (deviceinfo.ProfileList.Length > 0))
+                    // The combo box is filled from MediaProfileList, so that is the list checked.
+                    if ((deviceinfo != null) && (deviceinfo.MediaProfileList != null) && (deviceinfo.MediaProfileList.Length > 0))
                     {
                         this.comboBoxExt_SelectProfileT.Items.Clear();
 
