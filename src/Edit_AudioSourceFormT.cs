@@ -189,9 +189,9 @@ namespace ONVIFConfigurationTool
                     // 更新して クラス内のコンフィグレーション情報を更新する
                     _deviceinfo.AudioSourceConfigurationListT = _media2client.GetAudioSourceConfigurations(null, null);
                     // 更新した分を返してやる
-                    if (_deviceinfo.AudioSourceConfigurationList != null)
+                    if (_deviceinfo.AudioSourceConfigurationListT != null)
                     {
-                        foreach (AudioSourceConfiguration vmc in _deviceinfo.AudioSourceConfigurationList)
+                        foreach (AudioSourceConfiguration vmc in _deviceinfo.AudioSourceConfigurationListT)
                         {
                             // newconf.token is whatever SetConfigurationEntity copied from the
                             // control. If no entry carries that token, NewConf stays null although

@@ -228,6 +228,10 @@ namespace ONVIFConfigurationTool
             if (this.comboBoxExt_Profile.Enabled)
             {
                 newconf.Profile = this.comboBoxExt_Profile.SelectedItem.ToString();
+                if (string.Compare(newconf.Profile, oldconf.Profile) != 0)
+                {
+                    result = true;
+                }
             }
             //GovLengthはノンジャンル形式のため特殊処理(Valueなし場合は無効値:0とする)
             if (this.numericUpDown_GovLength.Enabled)

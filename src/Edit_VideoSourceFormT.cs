@@ -124,8 +124,8 @@ namespace ONVIFConfigurationTool
                 foreach (RotateMode i in this._deviceinfo.VideoSourceConfigurationOptions.Extension.Rotate.Mode)
                 {
                     // GetHashCode on an enum returns its underlying value. Member 0 is shown as
-                    // "OFF" and member 1 as "ON". SetExtention parses these strings back
-                    // case-insensitively, so they must stay enum member names.
+                    // "OFF", member 1 as "ON" and member 2 as "AUTO". SetExtention parses these
+                    // strings back case-insensitively, so they must stay enum member names.
                     int rote = i.GetHashCode();
                     string rotestr = null;
                     if (rote == 0)
@@ -135,6 +135,10 @@ namespace ONVIFConfigurationTool
                     else if (rote == 1)
                     {
                         rotestr = "ON";
+                    }
+                    else if (rote == 2)
+                    {
+                        rotestr = "AUTO";
                     }
                     this.comboBoxExt_Mode.Items.Add(rotestr);
                 }
@@ -227,7 +231,8 @@ namespace ONVIFConfigurationTool
                         // In the mixed case the current orientation is shown as the only item, and
                         // the combo is locked.
                         this.comboBoxExt_Orientation.Enabled = false;
-                        this.comboBoxExt_Orientation.Items.Add(selectedVSC.Extension.Extension.SceneOrientation.Orientation);
+                        if (selectedVSC.Extension.Extension.SceneOrientation != null)
+                            this.comboBoxExt_Orientation.Items.Add(selectedVSC.Extension.Extension.SceneOrientation.Orientation);
                     }
                         if(selectedVSC.Extension.Extension.SceneOrientation != null)
                     {

@@ -798,9 +798,9 @@ namespace ONVIFConfigurationTool
 
                 OnLogEvent("Edit PTZConfiguration:" + edititem.PTZConfiguration.Name);
                 ONVIFBinding mediabinding = GetONVIFBinding(deviceinfo);
-                // Both clients are built on the same binding and address. The PTZ options request
-                // and the dialog use the PTZ client, not the media client.
-                PTZClient ptzclient=new PTZClient(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                // Both clients are built on the same binding, each on its own service address. The
+                // PTZ options request and the dialog use the PTZ client, not the media client.
+                PTZClient ptzclient=new PTZClient(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.PTZServiceURI));
                 Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
 
                 try

@@ -677,7 +677,7 @@ namespace ONVIFConfigurationTool
                     deviceinfo = selectedprofile.DeviceInfo;
                     if (deviceinfo != null)
                     {
-                        OnLogEvent("Update Profile:" + _editprofile.Name);
+                        OnLogEvent("Update Profile:" + _editmediaprofile.Name);
                         media2client = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
                     }
                 }

@@ -296,12 +296,13 @@ namespace ONVIFConfigurationTool
                     {
                         node = new TreeNode(TextFormatMgr.GetSepWord(
                             WordId.SceneOrientation, null));
+                        rootnode.Nodes.Add(node);
                     }
                 }
             }
             else
             {
-                rootnode = new TreeNode(TextFormatMgr.GetSepWord(WordId.Extension, null));
+                rootnode = new TreeNode(TextFormatMgr.GetSepWord(WordId.Extension2, null));
             }
             return rootnode;
         }
