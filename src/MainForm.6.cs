@@ -503,9 +503,8 @@ namespace ONVIFConfigurationTool
         {
             DeviceListItem selecteditem = null;
             DeviceInfo deviceinfo = null;
-            // The binding is built before the device is resolved, so it does not depend on the
-            // selected device's info.
-            ONVIF_WSLIB.ONVIF.ONVIFBinding oBinding = this.GetONVIFBinding(deviceinfo);
+            // The binding is built once the device is resolved, so an https device gets HTTPS.
+            ONVIF_WSLIB.ONVIF.ONVIFBinding oBinding = null;
 
             Action action = new Action(
                 () =>
@@ -537,6 +536,7 @@ namespace ONVIFConfigurationTool
             {
                 action();
             }
+            oBinding = this.GetONVIFBinding(deviceinfo);
 
             // The report is offered only when a device is selected, its DeviceInfo can be found
             // from the endpoint reference, and a binding exists. Otherwise a message box is shown

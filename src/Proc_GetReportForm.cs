@@ -1050,10 +1050,8 @@ namespace ONVIFConfigurationTool
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ReportInfo));
 
-                    // FileMode.CreateNew throws if the file already exists. The empty catch then
-                    // leaves no report file and shows no message, so the caller must supply a path
-                    // that does not exist yet.
-                    using (FileStream fs = new FileStream(this._reportfilename, FileMode.CreateNew))
+                    // FileMode.Create overwrites a file the save dialog let the user confirm.
+                    using (FileStream fs = new FileStream(this._reportfilename, FileMode.Create))
                     {
                         serializer.Serialize(fs, this._report);
                         fs.Close();
