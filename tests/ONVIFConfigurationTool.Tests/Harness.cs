@@ -61,13 +61,13 @@ namespace ONVIFConfigurationTool.Tests
             return Run(() => Application.OpenForms.Cast<Form>().ToArray());
         }
 
-        /// <summary>Waits for a new modal window (a dialog or a message box) and returns it.</summary>
-        public static Dialog WaitDialog(int seconds = 30)
+        /// <summary>Waits for a modal window (a dialog or a message box) other than one still open.</summary>
+        public static Dialog WaitDialog(int seconds = 30, Dialog except = null)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (true)
             {
-                Form f = OpenForms().LastOrDefault(x => x.Modal && x.Visible);
+                Form f = OpenForms().LastOrDefault(x => x.Modal && x.Visible && (except == null || x != except.Form));
                 if (f != null)
                     return new Dialog(f);
                 if (DateTime.Now > end)
