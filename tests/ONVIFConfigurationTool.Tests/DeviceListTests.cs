@@ -199,6 +199,31 @@ namespace ONVIFConfigurationTool.Tests
         }
 
         [Fact]
+        public void HttpDigestReadsTheDeviceAndRefusesAWrongPassword()
+        {
+            int method = GlobalSettings.AppConfig.AuthenticationMethod;
+            GlobalSettings.AppConfig.AuthenticationMethod = 2;
+            try
+            {
+                using (var app = new App())
+                {
+                    app.Connect();
+                    Assert.Equal("SC-100", app.Text("textBoxExt_Model"));
+
+                    app.SelectDevice(password: "wrong");
+                    Dialog msg = Ui.WaitDialog();
+                    Assert.True(new[] { Word(WordId.MSGBOX_NEEDAUTH), Word(WordId.MSGBOX_INCOMPATIBLE) }.Contains(msg.Text), msg.Text + Log(app));
+                    msg.Click("OK");
+                    app.WaitWorker();
+                }
+            }
+            finally
+            {
+                GlobalSettings.AppConfig.AuthenticationMethod = method;
+            }
+        }
+
+        [Fact]
         public void TheSnapshotRefreshesOnItsTimer()
         {
             int interval = GlobalSettings.AppConfig.SnapShotUpdateMsecTimer;
