@@ -45,6 +45,7 @@ namespace OnvifDevice
                 byte[] data;
                 try { data = _udp.Receive(ref sender); }
                 catch (ObjectDisposedException) { return; }
+                catch (NullReferenceException) { return; }   // this runtime's UdpClient, once closed
                 catch (SocketException) { if (_udp.Client == null) return; continue; }
                 try
                 {
