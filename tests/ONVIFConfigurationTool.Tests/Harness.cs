@@ -28,6 +28,9 @@ namespace ONVIFConfigurationTool.Tests
             {
                 anchor = new Control();
                 IntPtr handle = anchor.Handle;
+                // Mono may lay out a closed window's children once more and fail there; unhandled, that
+                // ends this loop and every later test waits on it.
+                Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception);
                 ready.Set();
                 Application.Run();
             });
