@@ -179,8 +179,9 @@ namespace OnvifDevice
             if (action == null && ctx.Request.Headers["SOAPAction"] != null) action = ctx.Request.Headers["SOAPAction"].Trim().Trim('"');
             if (action == null && bodyElement != null && bodyElement.FirstChild is XmlElement)
                 action = bodyElement.FirstChild.NamespaceURI + "/" + bodyElement.FirstChild.LocalName;
+            // PTZ is answered on the PTZ address only, as a device does (its media address does not serve it).
             Operation op;
-            if (action == null || !_ops.TryGetValue(action, out op))
+            if (action == null || !_ops.TryGetValue(action, out op) || (op.Ns == "http://www.onvif.org/ver20/ptz/wsdl" && !ctx.Request.Url.AbsolutePath.EndsWith("/ptz_service", StringComparison.Ordinal)))
             {
                 WriteFault(ctx, version, 500, Faults.Make("Receiver", "ActionNotSupported", null, "The device does not support the action " + action), messageId);
                 return;

@@ -46,6 +46,8 @@ namespace OnvifDevice
         public string Manufacturer = "Example Cameras", Model = "SC-100", FirmwareVersion = "1.0.0";
         public string SerialNumber = "SC100-0000001", HardwareId = "SC-100-H1";
         public string Name = "StandInCamera", Location = "TestLab";
+        /// <summary>Whether GetServices lists the Media2 service (false: a device with Media only).</summary>
+        public bool ListsMedia2 = true;
         public readonly string EndpointReference = "urn:uuid:" + Guid.NewGuid();
         public readonly string ServiceRoot;
 

@@ -58,7 +58,7 @@ namespace OnvifDevice
                     Entry("http://www.onvif.org/ver10/recording/wsdl", "recording", null),
                     Entry("http://www.onvif.org/ver10/search/wsdl", "search", null),
                     Entry("http://www.onvif.org/ver10/replay/wsdl", "replay", null),
-                }
+                }.Where(e => S.ListsMedia2 || e.Namespace != "http://www.onvif.org/ver20/media/wsdl").ToArray()
             };
         }
 
