@@ -364,8 +364,41 @@ namespace OnvifDevice
         public M2.GetAudioDecoderConfigurationsResponse GetAudioDecoderConfigurations(M2.GetAudioDecoderConfigurationsRequest r) { return new M2.GetAudioDecoderConfigurationsResponse { Configurations = List<AudioDecoderConfiguration>("AudioDecoder", r.ConfigurationToken, r.ProfileToken) }; }
         public M2.GetMetadataConfigurationsResponse GetMetadataConfigurations(M2.GetMetadataConfigurationsRequest r) { return new M2.GetMetadataConfigurationsResponse { Configurations = List<MetadataConfiguration>("Metadata", r.ConfigurationToken, r.ProfileToken) }; }
 
-        public M2.SetVideoSourceConfigurationResponse SetVideoSourceConfiguration(M2.SetVideoSourceConfigurationRequest r) { Set("VideoSource", r.Configuration); return new M2.SetVideoSourceConfigurationResponse(); }
-        public M2.SetVideoEncoderConfigurationResponse SetVideoEncoderConfiguration(M2.SetVideoEncoderConfigurationRequest r) { Set("VideoEncoder", r.Configuration); return new M2.SetVideoEncoderConfigurationResponse(); }
+        // The device keeps the optional values a Set leaves out (the program sends the rotate degree, the
+        // scene orientation, GovLength and ConstantBitRate only when they change).
+        public M2.SetVideoSourceConfigurationResponse SetVideoSourceConfiguration(M2.SetVideoSourceConfigurationRequest r)
+        {
+            lock (S.Sync)
+            {
+                VideoSourceConfiguration n = r.Configuration, o = n == null ? null : (VideoSourceConfiguration)S.Find("VideoSource", n.token);
+                if (o != null && o.Extension != null && n.Extension != null)
+                {
+                    Rotate nr = n.Extension.Rotate, or = o.Extension.Rotate;
+                    if (nr != null && or != null && !nr.DegreeSpecified) { nr.Degree = or.Degree; nr.DegreeSpecified = or.DegreeSpecified; }
+                    SceneOrientation ns = n.Extension.Extension == null ? null : n.Extension.Extension.SceneOrientation;
+                    SceneOrientation os = o.Extension.Extension == null ? null : o.Extension.Extension.SceneOrientation;
+                    if (ns != null && os != null && ns.Orientation == null) ns.Orientation = os.Orientation;
+                }
+                S.Replace("VideoSource", n);
+            }
+            return new M2.SetVideoSourceConfigurationResponse();
+        }
+
+        public M2.SetVideoEncoderConfigurationResponse SetVideoEncoderConfiguration(M2.SetVideoEncoderConfigurationRequest r)
+        {
+            lock (S.Sync)
+            {
+                VideoEncoder2Configuration n = r.Configuration, o = n == null ? null : (VideoEncoder2Configuration)S.Find("VideoEncoder", n.token);
+                if (o != null && !n.GovLengthSpecified) { n.GovLength = o.GovLength; n.GovLengthSpecified = o.GovLengthSpecified; }
+                if (o != null && n.RateControl != null && o.RateControl != null && !n.RateControl.ConstantBitRateSpecified)
+                {
+                    n.RateControl.ConstantBitRate = o.RateControl.ConstantBitRate;
+                    n.RateControl.ConstantBitRateSpecified = o.RateControl.ConstantBitRateSpecified;
+                }
+                S.Replace("VideoEncoder", n);
+            }
+            return new M2.SetVideoEncoderConfigurationResponse();
+        }
         public M2.SetAudioSourceConfigurationResponse SetAudioSourceConfiguration(M2.SetAudioSourceConfigurationRequest r) { Set("AudioSource", r.Configuration); return new M2.SetAudioSourceConfigurationResponse(); }
         public M2.SetAudioEncoderConfigurationResponse SetAudioEncoderConfiguration(M2.SetAudioEncoderConfigurationRequest r) { Set("AudioEncoder", r.Configuration); return new M2.SetAudioEncoderConfigurationResponse(); }
         public M2.SetAudioOutputConfigurationResponse SetAudioOutputConfiguration(M2.SetAudioOutputConfigurationRequest r) { Set("AudioOutput", r.Configuration); return new M2.SetAudioOutputConfigurationResponse(); }
