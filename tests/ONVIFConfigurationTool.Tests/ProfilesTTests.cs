@@ -300,21 +300,25 @@ namespace ONVIFConfigurationTool.Tests
                 Assert.Equal(new object[] { "OFF", "ON", "AUTO" }, d.Do(() => d.Get<ComboBox>("comboBoxExt_Mode").Items.Cast<object>().ToArray()));
                 Pick(d, "comboBoxExt_Mode", "AUTO");
                 Pick(d, "comboBoxExt_Degree", "90");
-                d.Do(() => d.Get<CheckBox>("checkBox_SceneOrientation").Checked = false);
+                Pick(d, "comboBoxExt_Mode2", "AUTO");
                 Update(d);
-
                 var vsc = Conf<VideoSourceConfiguration>(app, "vsc_1");
-                Assert.Equal(RotateMode.AUTO, vsc.Extension.Rotate.Mode);
-                Assert.Equal(90, vsc.Extension.Rotate.Degree);
-                Assert.Null(vsc.Extension.Extension.SceneOrientation);
+                Assert.Equal(new object[] { RotateMode.AUTO, 90, SceneOrientationMode.AUTO, "Horizon" },
+                    new object[] { vsc.Extension.Rotate.Mode, vsc.Extension.Rotate.Degree, vsc.Extension.Extension.SceneOrientation.Mode, vsc.Extension.Extension.SceneOrientation.Orientation });
                 string[] tree = Tree(app);
                 Assert.Contains("Mode : AUTO", tree);
                 Assert.Contains("Degree : 90", tree);
-                Assert.Contains("SceneOrientation : ", tree);
+                Assert.Contains("Orientation : Horizon", tree);
 
-                // Extension2 without SceneOrientation opens, with AUTO selected.
+                // Extension2 without SceneOrientation: an empty node, and the editor still opens.
                 d = Edit(app, "VideoSource");
-                Assert.Equal("AUTO", d.Do(() => d.Get<ComboBox>("comboBoxExt_Mode").Text));
+                Pick(d, "comboBoxExt_Mode", "ON");
+                d.Do(() => d.Get<CheckBox>("checkBox_SceneOrientation").Checked = false);
+                Update(d);
+                Assert.Null(Conf<VideoSourceConfiguration>(app, "vsc_1").Extension.Extension.SceneOrientation);
+                Assert.Contains("SceneOrientation : ", Tree(app));
+                d = Edit(app, "VideoSource");
+                Assert.Equal("ON", d.Do(() => d.Get<ComboBox>("comboBoxExt_Mode").Text));
                 d.ClickField("button_Cancel");
                 Closed(d);
             }
@@ -331,6 +335,7 @@ namespace ONVIFConfigurationTool.Tests
                 Update(d);
                 Assert.Equal("Baseline", Conf<VideoEncoder2Configuration>(app, "ve_1").Profile);
                 Assert.Contains("Profile : Baseline", Tree(app));
+                Assert.Contains("GovLength : 30", Tree(app));
 
                 d = Edit(app, "VideoEncoder");
                 Pick(d, "comboBoxExt_Encoding", "H265");
