@@ -52,6 +52,8 @@ namespace OnvifDevice
                     string relatesTo;
                     if (!IsProbe(data, out relatesTo)) continue;
                     byte[] reply = Encoding.UTF8.GetBytes(ProbeMatches(relatesTo));
+                    // As WS-Discovery asks of a device (APP_MAX_DELAY), the match is not sent at once.
+                    Thread.Sleep(100);
                     _udp.Send(reply, reply.Length, sender);
                 }
                 catch (Exception e) { Console.Error.WriteLine("OnvifDevice discovery: " + e.Message); }
