@@ -91,7 +91,7 @@ namespace ONVIFConfigurationTool.Tests
                 app.Type("textBoxExt_AuthPassword", "wrong");
                 Dialog msg = GetReport(app, path);
                 if (msg.Text != TextFormatMgr.GetWord(WordId.MSGBOX_NEEDAUTH))
-                    msg = Ui.WaitDialog(60);
+                    msg = Ui.WaitDialog(60, except: msg);
                 Assert.Equal(TextFormatMgr.GetWord(WordId.MSGBOX_NEEDAUTH), msg.Text);
                 msg.Click("OK");
                 Assert.False(File.Exists(path));
