@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -22,6 +23,28 @@ namespace ONVIFConfigurationTool.Tests
                 Assert.Equal("Get Report", app.Text("button_GetReport"));
                 Assert.StartsWith("Model :", app.Text("labelExt_Model"));
             }
+        }
+
+        [Fact]
+        public void AWordFileBesideTheProgramReplacesTheBuiltInWords()
+        {
+            string path = Path.Combine(Application.StartupPath, "Word_" + GlobalSettings.AppConfig.LanguageNo + ".txt");
+            File.WriteAllLines(path, new[] { "Button_Search=Find", "NoSuchWord=x", "Button_Remove" });
+            try
+            {
+                Assert.True(GlobalSettings.WordCtrl.LoadWord());
+                using (var app = new App())
+                {
+                    Assert.Equal("Find", app.Text("button_SearchDevice"));
+                    Assert.Equal("Remove", app.Text("button_RemoveDevice"));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+                GlobalSettings.WordCtrl.LoadStaticWord();
+            }
+            Assert.False(GlobalSettings.WordCtrl.LoadWord());
         }
     }
 }
