@@ -56,6 +56,7 @@ namespace OnvifDevice
                     Thread.Sleep(100);
                     _udp.Send(reply, reply.Length, sender);
                 }
+                catch (ObjectDisposedException) { return; }   // stopped while waiting to answer
                 catch (Exception e) { Console.Error.WriteLine("OnvifDevice discovery: " + e.Message); }
             }
         }
