@@ -17,6 +17,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml;
+using ONVIF_WSLIB.ONVIF;
 
 namespace OnvifDevice
 {
@@ -222,8 +223,13 @@ namespace OnvifDevice
 
         void Challenge(HttpListenerContext ctx, MessageVersion version, string messageId)
         {
-            ctx.Response.AddHeader("WWW-Authenticate", "Digest realm=\"" + Realm + "\", qop=\"auth\", nonce=\"" + NewNonce() + "\", algorithm=MD5");
+            AddDigestChallenge(ctx);
             WriteFault(ctx, version, 401, Faults.NotAuthorized(), messageId);
+        }
+
+        void AddDigestChallenge(HttpListenerContext ctx)
+        {
+            ctx.Response.AddHeader("WWW-Authenticate", "Digest realm=\"" + Realm + "\", qop=\"auth\", nonce=\"" + NewNonce() + "\", algorithm=MD5");
         }
 
         void WriteFault(HttpListenerContext ctx, MessageVersion version, int status, FaultException fault, string messageId)
@@ -302,12 +308,8 @@ namespace OnvifDevice
                 if (token == null || password == null || Text(Child(token, "Username", WsseNs)) != _user) return false;
                 if (!password.GetAttribute("Type").EndsWith("#PasswordDigest")) return password.InnerText == _password;
                 byte[] nonce = Convert.FromBase64String(Text(Child(token, "Nonce", WsseNs)) ?? "");
-                byte[] created = Encoding.UTF8.GetBytes(Text(Child(token, "Created", WsuNs)) ?? "");
-                byte[] secret = Encoding.UTF8.GetBytes(_password);
-                byte[] all = new byte[nonce.Length + created.Length + secret.Length];
-                nonce.CopyTo(all, 0); created.CopyTo(all, nonce.Length); secret.CopyTo(all, nonce.Length + created.Length);
-                using (SHA1 sha = SHA1.Create())
-                    return Convert.ToBase64String(sha.ComputeHash(all)) == password.InnerText.Trim();
+                string created = Text(Child(token, "Created", WsuNs));
+                return WSUsernameToken.PasswordDigest(nonce, created, _password) == password.InnerText.Trim();
             }
             catch { return false; }
         }
@@ -342,7 +344,7 @@ namespace OnvifDevice
             string authorization = ctx.Request.Headers["Authorization"];
             if (authorization == null || !CheckHttpAuthorization(authorization, ctx.Request.HttpMethod))
             {
-                ctx.Response.AddHeader("WWW-Authenticate", "Digest realm=\"" + Realm + "\", qop=\"auth\", nonce=\"" + NewNonce() + "\", algorithm=MD5");
+                AddDigestChallenge(ctx);
                 Send(ctx, 401, "text/plain", Encoding.ASCII.GetBytes("401 Unauthorized"));
                 return;
             }
