@@ -202,7 +202,17 @@ namespace OnvifDevice
         public M.GetAudioDecoderConfigurationsResponse GetAudioDecoderConfigurations(M.GetAudioDecoderConfigurationsRequest r) { return Locked(() => new M.GetAudioDecoderConfigurationsResponse { Configurations = S.AudioDecoderConfigurations.ToArray() }); }
         public M.GetMetadataConfigurationsResponse GetMetadataConfigurations(M.GetMetadataConfigurationsRequest r) { return Locked(() => new M.GetMetadataConfigurationsResponse { Configurations = S.MetadataConfigurations.ToArray() }); }
 
-        public M.SetVideoSourceConfigurationResponse SetVideoSourceConfiguration(M.SetVideoSourceConfigurationRequest r) { Set("VideoSource", r.Configuration); return new M.SetVideoSourceConfigurationResponse(); }
+        public M.SetVideoSourceConfigurationResponse SetVideoSourceConfiguration(M.SetVideoSourceConfigurationRequest r)
+        {
+            lock (S.Sync)
+            {
+                // A request without Extension keeps the stored one (rotate, scene orientation), as the Media2 Set keeps what it leaves out.
+                VideoSourceConfiguration n = r.Configuration, o = n == null ? null : (VideoSourceConfiguration)S.Find("VideoSource", n.token);
+                if (o != null && n.Extension == null) n.Extension = o.Extension;
+                S.Replace("VideoSource", n);
+            }
+            return new M.SetVideoSourceConfigurationResponse();
+        }
         public M.SetAudioSourceConfigurationResponse SetAudioSourceConfiguration(M.SetAudioSourceConfigurationRequest r) { Set("AudioSource", r.Configuration); return new M.SetAudioSourceConfigurationResponse(); }
         public M.SetAudioOutputConfigurationResponse SetAudioOutputConfiguration(M.SetAudioOutputConfigurationRequest r) { Set("AudioOutput", r.Configuration); return new M.SetAudioOutputConfigurationResponse(); }
         public M.SetAudioDecoderConfigurationResponse SetAudioDecoderConfiguration(M.SetAudioDecoderConfigurationRequest r) { Set("AudioDecoder", r.Configuration); return new M.SetAudioDecoderConfigurationResponse(); }

@@ -237,6 +237,14 @@ namespace ONVIFConfigurationTool.Tests
                     Assert.NotNull(Held(app, "profile_1", c.Item1));
                     Choose(app, c.Item1, c.Item2);
                 }
+                // Message 16's advice as it reads: the source selected again (above), only the encoder to (None), update; then the source.
+                Choose(app, "VideoEncoder", Word(WordId.None));
+                app.Click("button_UpdateProfileT");
+                Choose(app, "VideoSource", Word(WordId.None));
+                app.Click("button_UpdateProfileT");
+                Assert.False(Ui.AnyDialog());
+                Assert.Null(Held(app, "profile_1", "VideoSource"));
+                Assert.Null(Held(app, "profile_1", "VideoEncoder"));
 
                 // An encoder added to a profile without an audio source: 19.
                 Profile(app, "JpegStream");

@@ -282,6 +282,10 @@ namespace ONVIFConfigurationTool.Tests
                     Assert.Contains(Sep(ids[i], "Renamed" + i), Tree(app));
                     Assert.Equal("Renamed" + i, Conf<ONVIF.ONVIF_Schema.ConfigurationEntity>(app, slots[i], tokens[i]).Name);
                 }
+                // The editor sends no Extension; the device keeps its rotate and scene orientation.
+                var vsc = Conf<ONVIF.ONVIF_Schema.VideoSourceConfiguration>(app, "VideoSource", "vsc_1").Extension;
+                Assert.Equal(ONVIF.ONVIF_Schema.RotateMode.OFF, vsc.Rotate.Mode);
+                Assert.Equal("Horizon", vsc.Extension.SceneOrientation.Orientation);
                 foreach (string slot in Slots)
                 {
                     Choose(app, slot, Word(WordId.None));
