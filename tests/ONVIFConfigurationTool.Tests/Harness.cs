@@ -2,6 +2,7 @@
 // pointed at it, and helpers that drive the program's window and dialogs as a user does.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -275,6 +276,28 @@ namespace ONVIFConfigurationTool.Tests
         }
 
         public void Choose(string combo, string text) { Choose(combo, o => o.ToString() == text); }
+
+        /// <summary>The token the stand-in's profile holds in a slot.</summary>
+        public string Held(string profile, string kind)
+        {
+            lock (Device.State.Sync) return Device.State.Profiles.First(p => p.Token == profile)[kind];
+        }
+
+        /// <summary>The texts of a tree view of the main window, depth first; red (changed) nodes end with " *".</summary>
+        public string[] Tree(string view)
+        {
+            TreeView t = Get<TreeView>(view);
+            return Ui.Run(() => Nodes(t.Nodes).Select(n => n.Text + (n.ForeColor == Color.Red ? " *" : "")).ToArray());
+        }
+
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeNode c in Nodes(n.Nodes)) yield return c;
+            }
+        }
 
         public void Dispose()
         {

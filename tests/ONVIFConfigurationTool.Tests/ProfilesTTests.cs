@@ -26,32 +26,12 @@ namespace ONVIFConfigurationTool.Tests
 
         static string Shown(App app, string slot) { return app.Text("comboBoxExt_" + slot + "ConfigurationT"); }
 
-        /// <summary>The token the stand-in's profile holds in a slot.</summary>
-        static string Held(App app, string profile, string kind)
-        {
-            lock (app.Device.State.Sync) return app.Device.State.Profiles.First(p => p.Token == profile)[kind];
-        }
-
         static T Conf<T>(App app, string token) where T : ConfigurationEntity
         {
             lock (app.Device.State.Sync) return (T)app.Device.State.Find(OnvifDevice.DeviceState.KindOf(typeof(T)), token);
         }
 
-        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode n in nodes)
-            {
-                yield return n;
-                foreach (TreeNode c in Nodes(n.Nodes)) yield return c;
-            }
-        }
-
-        /// <summary>The texts of the profile tree; changed nodes end with " *".</summary>
-        static string[] Tree(App app)
-        {
-            TreeView t = app.Get<TreeView>("treeView_ProfileTSettings");
-            return Ui.Run(() => Nodes(t.Nodes).Select(n => n.Text + (n.ForeColor == Color.Red ? " *" : "")).ToArray());
-        }
+        static string[] Tree(App app) { return app.Tree("treeView_ProfileTSettings"); }
 
         /// <summary>Waits for a message box, checks its text and answers it.</summary>
         static void Answer(string text, string button = "OK")
@@ -182,12 +162,12 @@ namespace ONVIFConfigurationTool.Tests
                 };
                 foreach (var c in choices) Choose(app, c.Key, c.Value);
                 Assert.Contains("VideoEncoderConfiguration : JPEG_VGA *", Tree(app));
-                Assert.Equal("ve_2", Held(app, "profile_2", "VideoEncoder"));
+                Assert.Equal("ve_2", app.Held("profile_2", "VideoEncoder"));
 
                 app.Click("button_UpdateProfileT");
                 Assert.False(Ui.AnyDialog());
                 Assert.Equal(new[] { "vsc_2", "ve_3", "asc_2", "aec_1", "aoc_2", "adc_2", null, "ptz_2" },
-                    choices.Keys.Select(k => Held(app, "profile_2", k)).ToArray());
+                    choices.Keys.Select(k => app.Held("profile_2", k)).ToArray());
                 Assert.Equal("SubStream", app.Text("comboBoxExt_SelectProfileT"));
                 foreach (var c in choices) Assert.Equal(c.Value, Shown(app, c.Key));
                 Assert.Equal("rtsp://127.0.0.1:554/profile_2", app.Text("textBoxExt_StreamURIT"));
@@ -212,7 +192,7 @@ namespace ONVIFConfigurationTool.Tests
                 Answer(Word(WordId.MSGBOX_RESET_PROFILE), "Yes");
                 Ui.WaitUntil(() => Shown(app, "VideoEncoder") == "H264_1080p", "the reset");
                 Assert.Contains("VideoEncoderConfiguration : H264_1080p", Tree(app));
-                Assert.Equal("ve_1", Held(app, "profile_1", "VideoEncoder"));
+                Assert.Equal("ve_1", app.Held("profile_1", "VideoEncoder"));
             }
         }
 
@@ -234,7 +214,7 @@ namespace ONVIFConfigurationTool.Tests
                     Choose(app, c.Item1, Word(WordId.None));
                     app.Click("button_UpdateProfileT");
                     Answer(c.Item3);
-                    Assert.NotNull(Held(app, "profile_1", c.Item1));
+                    Assert.NotNull(app.Held("profile_1", c.Item1));
                     Choose(app, c.Item1, c.Item2);
                 }
                 // Message 16's advice as it reads: the source selected again (above), only the encoder to (None), update; then the source.
@@ -243,15 +223,15 @@ namespace ONVIFConfigurationTool.Tests
                 Choose(app, "VideoSource", Word(WordId.None));
                 app.Click("button_UpdateProfileT");
                 Assert.False(Ui.AnyDialog());
-                Assert.Null(Held(app, "profile_1", "VideoSource"));
-                Assert.Null(Held(app, "profile_1", "VideoEncoder"));
+                Assert.Null(app.Held("profile_1", "VideoSource"));
+                Assert.Null(app.Held("profile_1", "VideoEncoder"));
 
                 // An encoder added to a profile without an audio source: 19.
                 Profile(app, "JpegStream");
                 Choose(app, "AudioEncoder", "G711");
                 app.Click("button_UpdateProfileT");
                 Answer(Word(WordId.MSGBOX_CONFLICT));
-                Assert.Null(Held(app, "profile_3", "AudioEncoder"));
+                Assert.Null(app.Held("profile_3", "AudioEncoder"));
 
                 // Any other fault: the profile was deleted on the device meanwhile.
                 Choose(app, "AudioEncoder", Word(WordId.None));
@@ -282,7 +262,7 @@ namespace ONVIFConfigurationTool.Tests
                 Choose(app, "VideoSource", "VideoSource_1");
                 Choose(app, "VideoEncoder", "JPEG_VGA");
                 app.Click("button_UpdateProfileT");
-                Assert.Equal("ve_3", Held(app, token, "VideoEncoder"));
+                Assert.Equal("ve_3", app.Held(token, "VideoEncoder"));
                 Assert.Equal("rtsp://127.0.0.1:554/" + token, app.Text("textBoxExt_StreamURIT"));
 
                 app.Click("button_DeleteProfileT");

@@ -31,27 +31,7 @@ namespace ONVIFConfigurationTool.Tests
 
         static void Choose(App app, string slot, string name) { app.Choose("comboBoxExt_" + slot + "Configuration", name); }
 
-        /// <summary>The token the stand-in's profile holds in a slot.</summary>
-        static string Held(App app, string profile, string kind)
-        {
-            lock (app.Device.State.Sync) return app.Device.State.Profiles.First(p => p.Token == profile)[kind];
-        }
-
-        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode n in nodes)
-            {
-                yield return n;
-                foreach (TreeNode c in Nodes(n.Nodes)) yield return c;
-            }
-        }
-
-        /// <summary>The texts of the profile tree; red (changed) nodes end with " *".</summary>
-        static string[] Tree(App app)
-        {
-            TreeView t = app.Get<TreeView>("treeView_ProfileSettings");
-            return Ui.Run(() => Nodes(t.Nodes).Select(n => n.Text + (n.ForeColor == Color.Red ? " *" : "")).ToArray());
-        }
+        static string[] Tree(App app) { return app.Tree("treeView_ProfileSettings"); }
 
         /// <summary>The rows of the configuration table painted pink (changed, not yet sent).</summary>
         static int[] PinkRows(App app)
@@ -183,7 +163,7 @@ namespace ONVIFConfigurationTool.Tests
                     Assert.DoesNotContain(Sep(ids[i], other[i]) + " *", Tree(app));
                 }
                 Assert.Equal(Enumerable.Range(0, 8), PinkRows(app));
-                Assert.Equal("vsc_1", Held(app, "profile_1", "VideoSource"));
+                Assert.Equal("vsc_1", app.Held("profile_1", "VideoSource"));
             }
         }
 
@@ -196,7 +176,7 @@ namespace ONVIFConfigurationTool.Tests
                 for (int i = 0; i < Slots.Length; i++) Choose(app, Slots[i], chosen[i]);
                 app.Click("button_UpdateProfile");
                 Assert.False(Ui.AnyDialog(), Log(app));
-                Assert.Equal(new[] { "vsc_2", "ve_3", null, null, "aoc_2", "adc_2", "meta_1", null }, Slots.Select(s => Held(app, "profile_2", s)).ToArray());
+                Assert.Equal(new[] { "vsc_2", "ve_3", null, null, "aoc_2", "adc_2", "meta_1", null }, Slots.Select(s => app.Held("profile_2", s)).ToArray());
                 Assert.Equal("SubStream", app.Text("comboBoxExt_SelectProfile"));
                 Assert.Equal(chosen, Slots.Select(s => Shown(app, s)).ToArray());
                 Assert.Empty(PinkRows(app));
@@ -209,7 +189,7 @@ namespace ONVIFConfigurationTool.Tests
                 Answer(app, WordId.MSGBOX_RESET_PROFILE, "Yes");
                 Assert.Equal(chosen, Slots.Select(s => Shown(app, s)).ToArray());
                 Assert.Empty(PinkRows(app));
-                Assert.Equal("ve_3", Held(app, "profile_2", "VideoEncoder"));
+                Assert.Equal("ve_3", app.Held("profile_2", "VideoEncoder"));
             }
         }
 
