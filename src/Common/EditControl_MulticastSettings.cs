@@ -372,7 +372,7 @@ public class EditControl_MulticastSettings : UserControl
         if (this.numericUpDown_TTL.Minimum <= multicast.TTL
             && multicast.TTL <= this.numericUpDown_TTL.Maximum)
         {
-            // TTL allows 0 to 254; a device value of 255 therefore shows as the minimum.
+            // TTL allows 0 to 255.
             this.numericUpDown_TTL.Value = multicast.TTL;
         }
         else
@@ -531,7 +531,7 @@ public class EditControl_MulticastSettings : UserControl
         // 
         this.numericUpDown_TTL.Location = new System.Drawing.Point(283, 119);
         this.numericUpDown_TTL.Maximum = new decimal(new int[] {
-            254,
+            255,
             0,
             0,
             0});
