@@ -116,8 +116,8 @@ namespace ONVIFConfigurationTool
                     ExceptionMgr.WriteLogMSG("Create Profile:" + newprofilename);
                     if (_mediatype == 0)
                     {
-                        // A blank token box is passed as an empty string, not null.
-                        _cratedProfile = _client.CreateProfile(newprofilename, newprofiletoken);
+                        // A blank token box is passed as null, not an empty string.
+                        _cratedProfile = _client.CreateProfile(newprofilename, string.IsNullOrEmpty(newprofiletoken) ? null : newprofiletoken);
                     }
                     else
                     if (_mediatype == 1)
