@@ -84,9 +84,8 @@ namespace ONVIFConfigurationTool
             }
             else if (ex is ProtocolException)
             {
-                // When the protocol error holds no readable SOAP fault, control falls out of this
-                // branch and the exception is dropped even if isThrow is true, since the isThrow
-                // branch belongs to the same chain.
+                // When the protocol error holds no readable SOAP fault, the exception is rethrown
+                // if isThrow is true.
                 FaultException faultEx = ConvertSOAPFault(ex as ProtocolException);
                 if (faultEx != null)
                 {
@@ -95,6 +94,8 @@ namespace ONVIFConfigurationTool
                         throw new AuthException(ex.Message, ex);
                     return;
                 }
+                if (isThrow == true)
+                    throw ex;
             }
             else if (isThrow == true)
             {
