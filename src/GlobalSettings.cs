@@ -68,10 +68,17 @@ namespace ONVIFConfigurationTool
             _appConfig = new AppConfig();
             _wordCtrl = new WordCtrl();
 
-            AppConfig read_appConfig;
-            // Decode throws if the file is missing or unreadable. Nothing here catches it, so the
-            // exception escapes the static constructor and makes the type unusable.
-            Decode(out read_appConfig);
+            AppConfig read_appConfig = null;
+            // Decode throws if the file is missing or unreadable. The exception is caught here so
+            // that the defaults stay in use.
+            try
+            {
+                Decode(out read_appConfig);
+            }
+            catch
+            {
+                read_appConfig = null;
+            }
             // 設定情報を読み込む。
             LoadAppConfig(read_appConfig);
             // 表示文字設定情報を読み込む。
@@ -284,9 +291,8 @@ namespace ONVIFConfigurationTool
                         int len = decompressionStream.Read(buffer, 0, buffer.Length);
                         while (len > 0)
                         {
-                            // The stream covers the whole buffer, including stale bytes beyond len
-                            // from an earlier read.
-                            MemoryStream ms = new MemoryStream(buffer, true);
+                            // The stream covers only the bytes read, up to len.
+                            MemoryStream ms = new MemoryStream(buffer, 0, len, true);
                             XmlDocument xmldoc = new XmlDocument();
                             // With a null resolver, external entities and DTDs are not fetched
                             // while loading.
