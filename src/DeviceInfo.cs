@@ -33,6 +33,13 @@ namespace ONVIFConfigurationTool
             set { _MediaServiceURI = value; }
         }
 
+        // Empty when the device lists no Media2 service; Media2 calls then go to the Media address.
+        string _Media2ServiceURI = string.Empty;
+        public string Media2ServiceURI
+        {
+            get { return string.IsNullOrEmpty(_Media2ServiceURI) ? _MediaServiceURI : _Media2ServiceURI; }
+        }
+
         string _DeviceServiceURI = string.Empty;
         public string DeviceServiceURI
         {
@@ -499,6 +506,10 @@ namespace ONVIFConfigurationTool
                     else if (String.Compare("http://www.onvif.org/ver10/media/wsdl", serObj.Namespace) == 0)
                     {
                         _MediaServiceURI = serObj.XAddr;
+                    }
+                    else if (String.Compare("http://www.onvif.org/ver20/media/wsdl", serObj.Namespace) == 0)
+                    {
+                        _Media2ServiceURI = serObj.XAddr;
                     }
                     else if (String.Compare("http://www.onvif.org/ver10/deviceIO/wsdl", serObj.Namespace) == 0)
                     {

@@ -248,11 +248,12 @@ namespace ONVIFConfigurationTool
                     throw new System.ArgumentNullException();
                 }
 
-                // Both clients use the same address, Media and Media2 alike. Media2 calls are only
-                // made when _activeProfileT is 1, meaning the device listed the Media2 namespace.
+                // The Media2 client uses the address listed for the Media2 service, or the Media
+                // address when none is listed. Media2 calls are only made when _activeProfileT is 1,
+                // meaning the device listed the Media2 namespace.
                 medClient = new ONVIF.MediaService.MediaClient(binding, new EndpointAddress(mSrvURI));
 
-                med2Client = new ONVIF.Media2Service.Media2Client(binding, new EndpointAddress(mSrvURI));
+                med2Client = new ONVIF.Media2Service.Media2Client(binding, new EndpointAddress(deviceInfo.Media2ServiceURI));
 
 
                 try
