@@ -383,7 +383,10 @@ namespace ONVIFConfigurationTool
                     Stream ms = httpwrp.GetResponseStream();
                     // Image.FromStream reads from the response stream. The stream and the response
                     // are closed right after decoding.
-                    snapshotimage = Image.FromStream(ms);
+                    using (Image decoded = Image.FromStream(ms))
+                    {
+                        snapshotimage = new Bitmap(decoded);
+                    }
 
                     ms.Close();
                     httpwrp.Close();
@@ -461,19 +464,19 @@ namespace ONVIFConfigurationTool
                         {
                             using (StringReader sr = new StringReader(orglog))
                             {
-                                // Reading stops at the first empty line, so only the log lines
-                                // before the first blank line are written. Each line is rewritten
+                                // Reading continues to the end of the text, blank lines included.
+                                // Each line is rewritten
                                 // with Environment.NewLine endings.
                                 do
                                 {
                                     oneline = sr.ReadLine();
-                                    if (string.IsNullOrEmpty(oneline))
+                                    if (oneline == null)
                                     {
                                         break;
                                     }
                                     sb.AppendLine(oneline);
                                 }
-                                while (!string.IsNullOrEmpty(oneline));
+                                while (oneline != null);
                             }
                         }
 
