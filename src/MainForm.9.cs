@@ -101,7 +101,7 @@ namespace ONVIFConfigurationTool
                 tableLayoutPanel_SelectConfigurationT.Refresh();
                 // Reads the slot back from the edited profile. When nothing was written above, the
                 // tree shows the value already there.
-                UpdateMetadataConfigurationTreeViewT(profileItem, srcprofiletemplete.Configurations.Metadata);
+                UpdateMetadataConfigurationTreeViewT(profileItem, srcprofiletemplete != null ? srcprofiletemplete.Configurations.Metadata : null);
             }
         }
 
@@ -137,7 +137,7 @@ namespace ONVIFConfigurationTool
                 tableLayoutPanel_SelectConfigurationT.Refresh();
                 // Reads the slot back from the edited profile. When nothing was written above, the
                 // tree shows the value already there.
-                UpdatePTZConfigurationTreeViewT(profileItem, srcprofiletemplete.Configurations.PTZ);
+                UpdatePTZConfigurationTreeViewT(profileItem, srcprofiletemplete != null ? srcprofiletemplete.Configurations.PTZ : null);
             }
         }
 
