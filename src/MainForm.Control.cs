@@ -35,9 +35,9 @@ namespace ONVIFConfigurationTool
             // The profile being edited is changed in place; the device's current profile is left
             // untouched so the cell painter can compare against it.
             Profile editprofile = _editprofile;
-            // This line reads Profile without a null check, so it throws when no profile is
-            // selected.
-            Profile profile = profileitem.Profile;
+            // This line reads Profile only when a profile is selected, and yields null
+            // otherwise.
+            Profile profile = (profileitem != null) ? profileitem.Profile : null;
 
             // A missing selection, edit profile or device profile leaves the edit profile as it
             // was.
@@ -74,7 +74,7 @@ namespace ONVIFConfigurationTool
             // The PTZ handler follows the same rules as the metadata handler: it edits the working
             // copy in place and leaves the device profile unchanged.
             Profile editprofile = _editprofile;
-            Profile profile = profileitem.Profile;
+            Profile profile = (profileitem != null) ? profileitem.Profile : null;
 
             if ((config != null) && (editprofile != null) && (profile != null))
             {
