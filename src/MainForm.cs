@@ -511,7 +511,7 @@ namespace ONVIFConfigurationTool
                 tableLayoutPanel_SelectConfiguration.Refresh();
                 // The tree is fed from the edit profile after the assignment above, so it shows
                 // the pending selection, not the device's stored one.
-                UpdateVideoSourceConfigurationTreeView(profileItem, editprofile.VideoSourceConfiguration);
+                UpdateVideoSourceConfigurationTreeView(profileItem, (editprofile != null) ? editprofile.VideoSourceConfiguration : null);
             }
         }
 
@@ -520,7 +520,7 @@ namespace ONVIFConfigurationTool
             VideoEncoderConfigurationItem videoEncoderConfigurationItem = GetSelectedVideoEncoderConfigurationItem();
             ProfileItem profileItem = GetSelectedProfileItem();
             Profile editprofile = _editprofile;
-            Profile orgprofile = profileItem.Profile;
+            Profile orgprofile = (profileItem != null) ? profileItem.Profile : null;
 
             if ((videoEncoderConfigurationItem != null) && (editprofile != null) && (orgprofile != null))
             {
@@ -538,7 +538,7 @@ namespace ONVIFConfigurationTool
             if (_isUpdateProfile == false)
             {
                 tableLayoutPanel_SelectConfiguration.Refresh();
-                UpdateVideoEncoderConfigurationTreeView(profileItem, editprofile.VideoEncoderConfiguration);
+                UpdateVideoEncoderConfigurationTreeView(profileItem, (editprofile != null) ? editprofile.VideoEncoderConfiguration : null);
             }
         }
 
@@ -547,7 +547,7 @@ namespace ONVIFConfigurationTool
             AudioSourceConfigurationItem audioSourceConfigurationItem = GetSelectedAudioSourceConfigurationItem();
             ProfileItem profileItem = GetSelectedProfileItem();
             Profile editprofile = _editprofile;
-            Profile orgprofile = profileItem.Profile;
+            Profile orgprofile = (profileItem != null) ? profileItem.Profile : null;
 
             if ((audioSourceConfigurationItem != null) && (editprofile != null) && (orgprofile != null))
             {
@@ -565,7 +565,7 @@ namespace ONVIFConfigurationTool
             if (_isUpdateProfile == false)
             {
                 tableLayoutPanel_SelectConfiguration.Refresh();
-                UpdateAudioSourceConfigurationTreeView(profileItem, editprofile.AudioSourceConfiguration);
+                UpdateAudioSourceConfigurationTreeView(profileItem, (editprofile != null) ? editprofile.AudioSourceConfiguration : null);
             }
         }
 
@@ -574,7 +574,7 @@ namespace ONVIFConfigurationTool
             AudioEncoderConfigurationItem audioEncoderConfigurationItem = GetSelectedAudioEncoderConfigurationItem();
             ProfileItem profileItem = GetSelectedProfileItem();
             Profile editprofile = _editprofile;
-            Profile orgprofile = profileItem.Profile;
+            Profile orgprofile = (profileItem != null) ? profileItem.Profile : null;
 
             if ((audioEncoderConfigurationItem != null) && (editprofile != null) && (orgprofile != null))
             {
@@ -592,7 +592,7 @@ namespace ONVIFConfigurationTool
             if (_isUpdateProfile == false)
             {
                 tableLayoutPanel_SelectConfiguration.Refresh();
-                UpdateAudioEncoderConfigurationTreeView(profileItem, editprofile.AudioEncoderConfiguration);
+                UpdateAudioEncoderConfigurationTreeView(profileItem, (editprofile != null) ? editprofile.AudioEncoderConfiguration : null);
             }
         }
 
