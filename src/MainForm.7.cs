@@ -62,7 +62,7 @@ namespace ONVIFConfigurationTool
 
                 OnLogEvent("Edit VideoEncoderConfiguration:" + edititem.VideoEncoder2Configuration.Name);
                 ONVIFBinding mediabinding = GetONVIFBinding(deviceinfo);
-                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
 
                 try
                 {
@@ -198,7 +198,7 @@ namespace ONVIFConfigurationTool
 
                 OnLogEvent("Edit AudioSourceConfiguration:" + edititem.AudioSourceConfiguration.Name);
                 ONVIFBinding mediabinding = GetONVIFBinding(deviceinfo);
-                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
 
                 try
                 {
@@ -316,7 +316,7 @@ namespace ONVIFConfigurationTool
 
                 OnLogEvent("Edit AudioEncoderConfiguration:" + edititem.AudioEncoder2Configuration.Name);
                 ONVIFBinding mediabinding = GetONVIFBinding(deviceinfo);
-                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
 
                 try
                 {
@@ -431,7 +431,7 @@ namespace ONVIFConfigurationTool
 
                 OnLogEvent("Edit AudioOutputConfiguration:" + edititem.AudioOutputConfiguration.Name);
                 ONVIFBinding mediabinding = GetONVIFBinding(deviceinfo);
-                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
 
                 try
                 {
@@ -546,7 +546,7 @@ namespace ONVIFConfigurationTool
 
                 OnLogEvent("Edit AudioDecoderConfiguration:" + edititem.AudioDecoderConfiguration.Name);
                 ONVIFBinding mediabinding = GetONVIFBinding(deviceinfo);
-                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
 
                 try
                 {
@@ -666,7 +666,7 @@ namespace ONVIFConfigurationTool
                 OnLogEvent("Edit MetadataConfiguration:" + edititem.MetadataConfiguration.Name);
 
                 ONVIFBinding mediabinding = GetONVIFBinding(deviceinfo);
-                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
 
                 try
                 {
@@ -801,7 +801,7 @@ namespace ONVIFConfigurationTool
                 // Both clients are built on the same binding, each on its own service address. The
                 // PTZ options request and the dialog use the PTZ client, not the media client.
                 PTZClient ptzclient=new PTZClient(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.PTZServiceURI));
-                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                Media2Client mediaclient = new Media2Client(mediabinding, new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
 
                 try
                 {

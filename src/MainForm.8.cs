@@ -491,7 +491,7 @@ namespace ONVIFConfigurationTool
                     deviceinfo = selectedprofile.DeviceInfo;
                     if (deviceinfo != null)
                     {
-                        media2client = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                        media2client = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
                     }
                 }
             }
@@ -564,7 +564,7 @@ namespace ONVIFConfigurationTool
                     deviceinfo = selectedProfile.DeviceInfo;
                     if (deviceinfo != null)
                     {
-                        media2client = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                        media2client = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
                     }
                 }
             }
@@ -678,7 +678,7 @@ namespace ONVIFConfigurationTool
                     if (deviceinfo != null)
                     {
                         OnLogEvent("Update Profile:" + _editmediaprofile.Name);
-                        media2client = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+                        media2client = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
                     }
                 }
             }

@@ -677,7 +677,7 @@ namespace ONVIFConfigurationTool
       {
         try
         {
-          Media2Client media2 = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+          Media2Client media2 = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
           {
             try
             {
@@ -738,7 +738,7 @@ namespace ONVIFConfigurationTool
         {
           if (profile.MediaProfile.Configurations.VideoEncoder != null && profile.MediaProfile.Configurations.VideoSource != null)
           {
-            Media2Client media2 = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+            Media2Client media2 = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
             try
             {
               deviceinfo.SnapshotUriT = media2.GetSnapshotUri(profile.MediaProfile.token);
@@ -803,7 +803,7 @@ namespace ONVIFConfigurationTool
 
         OnLogEvent("Edit VideoSourceConfiguration:" + vsconfiguration.VideoSourceConfiguration.Name);
 
-        Media2Client media2 = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.MediaServiceURI));
+        Media2Client media2 = new Media2Client(GetONVIFBinding(deviceinfo), new System.ServiceModel.EndpointAddress(deviceinfo.Media2ServiceURI));
         try
         {
           // Options are fetched before the dialog opens and stored on deviceinfo. If the request

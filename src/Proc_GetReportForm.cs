@@ -523,9 +523,10 @@ namespace ONVIFConfigurationTool
                     try
                     {
                         mediaClient = new MediaClient(this._binding, new System.ServiceModel.EndpointAddress(mediaServiceURI));
-                        // Both media clients share the media service URI. A device without Media2
-                        // simply fails each Media2 call, and those failures are caught per call.
-                        media2Client = new Media2Client(this._binding, new System.ServiceModel.EndpointAddress(mediaServiceURI));
+                        // The Media2 client uses the Media2 address, or the media address when the
+                        // device lists none. A device without Media2 simply fails each Media2 call,
+                        // and those failures are caught per call.
+                        media2Client = new Media2Client(this._binding, new System.ServiceModel.EndpointAddress(this._deviceinfo.Media2ServiceURI));
                     }
                     catch
                     {
