@@ -180,9 +180,9 @@ namespace OnvifDevice
             if (action == null && ctx.Request.Headers["SOAPAction"] != null) action = ctx.Request.Headers["SOAPAction"].Trim().Trim('"');
             if (action == null && bodyElement != null && bodyElement.FirstChild is XmlElement)
                 action = bodyElement.FirstChild.NamespaceURI + "/" + bodyElement.FirstChild.LocalName;
-            // PTZ is answered on the PTZ address only, as a device does (its media address does not serve it).
+            // PTZ and Media2 are answered on their own addresses only, as a device does (its media address serves neither).
             Operation op;
-            if (action == null || !_ops.TryGetValue(action, out op) || (op.Ns == "http://www.onvif.org/ver20/ptz/wsdl" && !ctx.Request.Url.AbsolutePath.EndsWith("/ptz_service", StringComparison.Ordinal)))
+            if (action == null || !_ops.TryGetValue(action, out op) || !Serves(ctx.Request.Url.AbsolutePath, op.Ns))
             {
                 WriteFault(ctx, version, 500, Faults.Make("Receiver", "ActionNotSupported", null, "The device does not support the action " + action), messageId);
                 return;
@@ -212,6 +212,13 @@ namespace OnvifDevice
                 return;
             }
             Send(ctx, 200, SoapType(op.ReplyAction), reply);
+        }
+
+        static bool Serves(string path, string ns)
+        {
+            if (ns == "http://www.onvif.org/ver20/ptz/wsdl") return path.EndsWith("/ptz_service", StringComparison.Ordinal);
+            if (ns == "http://www.onvif.org/ver20/media/wsdl") return path.EndsWith("/media2_service", StringComparison.Ordinal);
+            return true;
         }
 
         static string ActionOf(string contentType)
