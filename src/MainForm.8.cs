@@ -980,9 +980,8 @@ namespace ONVIFConfigurationTool
             ProfileItem selectedProfile = GetSelectedProfileItemT();
 
             MediaProfile medialprofile = _editmediaprofile;
-            // selectedProfile is dereferenced without a check, so this handler assumes a profile
-            // is selected.
-            MediaProfile medialprofile_org = selectedProfile.MediaProfile;
+            // With no profile selected, the original profile is null and the slot is left as it is.
+            MediaProfile medialprofile_org = (selectedProfile != null) ? selectedProfile.MediaProfile : null;
 
             if (selectedvscitem != null && medialprofile != null && medialprofile_org != null)
             {
@@ -1001,7 +1000,7 @@ namespace ONVIFConfigurationTool
             if (_isUpdateMediaProfile == false)
             {
                 this.tableLayoutPanel_SelectConfigurationT.Refresh();
-                UpdateVideoSourceConfigurationTreeViewT(selectedProfile, medialprofile.Configurations.VideoSource);
+                UpdateVideoSourceConfigurationTreeViewT(selectedProfile, (medialprofile != null) ? medialprofile.Configurations.VideoSource : null);
             }
         }
 
@@ -1012,7 +1011,7 @@ namespace ONVIFConfigurationTool
             ProfileItem selectedProfile = GetSelectedProfileItemT();
 
             MediaProfile medialprofile = _editmediaprofile;
-            MediaProfile medialprofile_org = selectedProfile.MediaProfile;
+            MediaProfile medialprofile_org = (selectedProfile != null) ? selectedProfile.MediaProfile : null;
 
             if (selectedvecitem != null && medialprofile != null && medialprofile_org != null)
             {
@@ -1028,7 +1027,7 @@ namespace ONVIFConfigurationTool
             if (_isUpdateMediaProfile == false)
             {
                 this.tableLayoutPanel_SelectConfigurationT.Refresh();
-                UpdateVideoEncoderConfigurationTreeViewT(selectedProfile, medialprofile.Configurations.VideoEncoder);
+                UpdateVideoEncoderConfigurationTreeViewT(selectedProfile, (medialprofile != null) ? medialprofile.Configurations.VideoEncoder : null);
             }
         }
 
@@ -1039,7 +1038,7 @@ namespace ONVIFConfigurationTool
             ProfileItem selectedProfile = GetSelectedProfileItemT();
 
             MediaProfile medialprofile = _editmediaprofile;
-            MediaProfile medialprofile_org = selectedProfile.MediaProfile;
+            MediaProfile medialprofile_org = (selectedProfile != null) ? selectedProfile.MediaProfile : null;
 
             if (selectedaecitem != null && medialprofile != null && medialprofile_org != null)
             {
@@ -1055,7 +1054,7 @@ namespace ONVIFConfigurationTool
             if (_isUpdateMediaProfile == false)
             {
                 this.tableLayoutPanel_SelectConfigurationT.Refresh();
-                UpdateAudioEncoderConfigurationTreeViewT(selectedProfile, medialprofile.Configurations.AudioEncoder);
+                UpdateAudioEncoderConfigurationTreeViewT(selectedProfile, (medialprofile != null) ? medialprofile.Configurations.AudioEncoder : null);
             }
         }
 
@@ -1066,7 +1065,7 @@ namespace ONVIFConfigurationTool
             ProfileItem selectedProfile = GetSelectedProfileItemT();
 
             MediaProfile medialprofile = _editmediaprofile;
-            MediaProfile medialprofile_org = selectedProfile.MediaProfile;
+            MediaProfile medialprofile_org = (selectedProfile != null) ? selectedProfile.MediaProfile : null;
 
             if (selectedasc != null && medialprofile != null && medialprofile_org != null)
             {
@@ -1082,7 +1081,7 @@ namespace ONVIFConfigurationTool
             if (_isUpdateMediaProfile == false)
             {
                 this.tableLayoutPanel_SelectConfigurationT.Refresh();
-                UpdateAudioSourceConfigurationTreeViewT(selectedProfile, medialprofile.Configurations.AudioSource);
+                UpdateAudioSourceConfigurationTreeViewT(selectedProfile, (medialprofile != null) ? medialprofile.Configurations.AudioSource : null);
             }
         }
 
@@ -1097,7 +1096,7 @@ namespace ONVIFConfigurationTool
             ProfileItem selectedProfile = GetSelectedProfileItemT();
 
             MediaProfile medialprofile = _editmediaprofile;
-            MediaProfile medialprofile_org = selectedProfile.MediaProfile;
+            MediaProfile medialprofile_org = (selectedProfile != null) ? selectedProfile.MediaProfile : null;
 
             AudioOutputConfiguration aoc = null;
 

@@ -28,7 +28,7 @@ namespace ONVIFConfigurationTool
             ProfileItem profileItem = GetSelectedProfileItemT();
 
             MediaProfile srcprofiletemplete = _editmediaprofile;
-            MediaProfile profile = profileItem.MediaProfile;
+            MediaProfile profile = (profileItem != null) ? profileItem.MediaProfile : null;
 
             //최소 None 으로 비우는 옵션이 선택된 경우 또한 생각해야 한다.
             //메디어 프로파일이 복사된 경우는 복사된 메디어 프로파일에 설정되도록 해야 한다.
@@ -79,7 +79,7 @@ namespace ONVIFConfigurationTool
             ProfileItem profileItem = GetSelectedProfileItemT();
 
             MediaProfile srcprofiletemplete = _editmediaprofile;
-            MediaProfile profile = profileItem.MediaProfile;
+            MediaProfile profile = (profileItem != null) ? profileItem.MediaProfile : null;
 
             //최소 None 으로 비우는 옵션이 선택된 경우 또한 생각해야 한다.
             //메디어 프로파일이 복사된 경우는 복사된 메디어 프로파일에 설정되도록 해야 한다.
@@ -115,7 +115,7 @@ namespace ONVIFConfigurationTool
             ProfileItem profileItem = GetSelectedProfileItemT();
 
             MediaProfile srcprofiletemplete = _editmediaprofile;
-            MediaProfile profile = profileItem.MediaProfile;
+            MediaProfile profile = (profileItem != null) ? profileItem.MediaProfile : null;
 
             //최소 None 으로 비우는 옵션이 선택된 경우 또한 생각해야 한다.
             //메디어 프로파일이 복사된 경우는 복사된 메디어 프로파일에 설정되도록 해야 한다.

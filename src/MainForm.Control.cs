@@ -60,9 +60,8 @@ namespace ONVIFConfigurationTool
                 //メタデータ更新時、ConfigurationTableを他情報の表示と同じタイミングで表示する。
                 tableLayoutPanel_SelectConfiguration.Refresh();
 
-                // This call still reads editprofile when it is null, so the handler relies on an
-                // edit profile existing whenever updates are not suppressed.
-                UpdateMetadataConfigurationTreeView(profileitem, editprofile.MetadataConfiguration);
+                // With no edit profile the tree is given no configuration.
+                UpdateMetadataConfigurationTreeView(profileitem, (editprofile != null) ? editprofile.MetadataConfiguration : null);
             }
         }
 
@@ -96,7 +95,7 @@ namespace ONVIFConfigurationTool
                 //PTZ更新時、ConfigurationTableを他情報の表示と同じタイミングで表示する。
                 tableLayoutPanel_SelectConfiguration.Refresh();
 
-                UpdatePTZConfigurationTreeView(profileitem, editprofile.PTZConfiguration);
+                UpdatePTZConfigurationTreeView(profileitem, (editprofile != null) ? editprofile.PTZConfiguration : null);
             }
         }
 

@@ -485,7 +485,7 @@ namespace ONVIFConfigurationTool
             VideoSourceConfigurationItem videoSourceConfigurationItem = GetSelectedVideoSourceConfigurationItem();
             ProfileItem profileItem = GetSelectedProfileItem();
             Profile editprofile = _editprofile;
-            Profile orgprofile = profileItem.Profile;
+            Profile orgprofile = (profileItem != null) ? profileItem.Profile : null;
 
             // The edit profile changes only when a combo item, an edit profile and the selected
             // profile's own Profile all exist.
@@ -601,7 +601,7 @@ namespace ONVIFConfigurationTool
             AudioOutputConfigurationItem audioOutputConfigurationItem = GetSelectedAudioOutputConfigurationItem();
             ProfileItem profileItem = GetSelectedProfileItem();
             Profile editprofile = _editprofile;
-            Profile orgprofile = profileItem.Profile;
+            Profile orgprofile = (profileItem != null) ? profileItem.Profile : null;
 
             // This stays null unless a real configuration was stored in the Extension. The tree
             // therefore reflects what the edit profile holds, not just the combo selection.
@@ -644,7 +644,7 @@ namespace ONVIFConfigurationTool
             AudioDecoderConfigurationItem audioDecoderConfigurationItem = GetSelectedAudioDecoderConfigurationItem();
             ProfileItem profileItem = GetSelectedProfileItem();
             Profile editprofile = _editprofile;
-            Profile orgprofile = profileItem.Profile;
+            Profile orgprofile = (profileItem != null) ? profileItem.Profile : null;
 
             // As with audio output, this is set only when the Extension exists and a real
             // configuration was chosen.
