@@ -217,7 +217,7 @@ namespace ONVIFConfigurationTool
             // 
             this.numericUpDown_TTL.Location = new System.Drawing.Point(284, 119);
             this.numericUpDown_TTL.Maximum = new decimal(new int[] {
-            254,
+            255,
             0,
             0,
             0});

@@ -787,7 +787,7 @@ namespace ONVIFConfigurationTool
             textBoxExt_IPv6Address.Text = multicast.Address.IPv6Address;
 
             // Values outside the spin box range fall back to Minimum rather than throwing; TTL
-            // allows at most 254 and port at most 65535.
+            // allows at most 255 and port at most 65535.
             if (numericUpDown_Port.Minimum <= multicast.Port && multicast.Port <= numericUpDown_Port.Maximum)
             {
                 numericUpDown_Port.Value = multicast.Port;

@@ -192,7 +192,7 @@ namespace ONVIFConfigurationTool
 			// numericUpDown_TTL
 			// 
 			this.numericUpDown_TTL.Location = new System.Drawing.Point(284, 119);
-			this.numericUpDown_TTL.Maximum = new decimal(new int[] { 254, 0, 0, 0 });
+			this.numericUpDown_TTL.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
 			this.numericUpDown_TTL.Name = "numericUpDown_TTL";
 			this.numericUpDown_TTL.Size = new System.Drawing.Size(115, 19);
 			this.numericUpDown_TTL.TabIndex = 25;

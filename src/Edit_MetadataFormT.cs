@@ -432,7 +432,7 @@ namespace ONVIFConfigurationTool
 			this.textBoxExt_IPv6Address.Text = multicast.Address.IPv6Address;
 
 			// Out-of-range values from the device are clamped to the control minimum instead of
-			// letting NumericUpDown throw; Port accepts 0..65535 and TTL 0..254.
+			// letting NumericUpDown throw; Port accepts 0..65535 and TTL 0..255.
 			if (numericUpDown_Port.Minimum <= multicast.Port && multicast.Port <= numericUpDown_Port.Maximum)
 			{
 				this.numericUpDown_Port.Value = multicast.Port;

@@ -423,7 +423,7 @@ namespace ONVIFConfigurationTool
             // 
             this.numericUpDown_TTL.Location = new System.Drawing.Point(288, 116);
             this.numericUpDown_TTL.Maximum = new decimal(new int[] {
-            254,
+            255,
             0,
             0,
             0});
