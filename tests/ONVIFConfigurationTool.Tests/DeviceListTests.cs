@@ -267,6 +267,8 @@ namespace ONVIFConfigurationTool.Tests
                 using (var app = new App())
                 {
                     app.WaitRows(1);
+                    RichTextBox log = app.Get<RichTextBox>("richTextBox_Log");
+                    Ui.Run(() => log.AppendText("\n\nAfter a blank line\n"));
                     app.Tab("tabPage_Report");
                     app.Click("button_SaveLog");
                     Dialog save = Ui.WaitDialog();
@@ -276,6 +278,7 @@ namespace ONVIFConfigurationTool.Tests
                     string text = File.ReadAllText(path);
                     Assert.Contains("Search Device Start...", text);
                     Assert.Contains("Add Device(ProbeMatch):" + app.Device.DeviceServiceUri, text);
+                    Assert.Contains("After a blank line", text);
                 }
             }
             finally

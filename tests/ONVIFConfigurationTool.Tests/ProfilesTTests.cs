@@ -317,6 +317,7 @@ namespace ONVIFConfigurationTool.Tests
         {
             using (var app = new App())
             {
+                Conf<VideoEncoder2Configuration>(app, "ve_1").Multicast.TTL = 255;
                 app.Connect();
                 Dialog d = Edit(app, "VideoEncoder");
                 Pick(d, "comboBoxExt_Profile", "Baseline");
@@ -340,8 +341,8 @@ namespace ONVIFConfigurationTool.Tests
                 Update(d);
 
                 var ve = Conf<VideoEncoder2Configuration>(app, "ve_1");
-                Assert.Equal(new object[] { "H265", "Main", 1280, 720, 8f, true, 15f, 2000, 60, "239.0.0.10", 5004 },
-                    new object[] { ve.Encoding, ve.Profile, ve.Resolution.Width, ve.Resolution.Height, ve.Quality, ve.RateControl.ConstantBitRate, ve.RateControl.FrameRateLimit, ve.RateControl.BitrateLimit, ve.GovLength, ve.Multicast.Address.IPv4Address, ve.Multicast.Port });
+                Assert.Equal(new object[] { "H265", "Main", 1280, 720, 8f, true, 15f, 2000, 60, "239.0.0.10", 5004, 255 },
+                    new object[] { ve.Encoding, ve.Profile, ve.Resolution.Width, ve.Resolution.Height, ve.Quality, ve.RateControl.ConstantBitRate, ve.RateControl.FrameRateLimit, ve.RateControl.BitrateLimit, ve.GovLength, ve.Multicast.Address.IPv4Address, ve.Multicast.Port, ve.Multicast.TTL });
                 string[] tree = Tree(app);
                 Assert.Contains("Encoding : H265", tree);
                 Assert.Contains("Resolution : 1280 x 720", tree);
