@@ -19,7 +19,7 @@ namespace ONVIFConfigurationTool
     /// </summary>
     private void UpdateProfilesTabArea_AudioDecoderConfigurationT(DeviceInfo deviceinfo, string conftoken)
     {
-      MethodInvoker yMethodInvoker1 = new MethodInvoker(delegate
+      MethodInvoker updateFormUI = new MethodInvoker(delegate
       {
         // The list is cleared first, so each call fully replaces the entries. A selection from an
         // earlier call does not survive unless conftoken matches again.
@@ -29,8 +29,8 @@ namespace ONVIFConfigurationTool
         {
           foreach (AudioDecoderConfiguration val in deviceinfo.AudioDecoderConfigurationListT)
           {
-            AudioDecoderConfigurationItem vxAudioDecoderConfigurationItem = new AudioDecoderConfigurationItem(val);
-            comboBoxExt_AudioDecoderConfigurationT.Items.Add(vxAudioDecoderConfigurationItem);
+            AudioDecoderConfigurationItem newItem = new AudioDecoderConfigurationItem(val);
+            comboBoxExt_AudioDecoderConfigurationT.Items.Add(newItem);
           }
 
           // A blank entry built from null goes in at index 0, only when the device reported at
@@ -38,8 +38,8 @@ namespace ONVIFConfigurationTool
           // UpdateProfileInformationT sets SelectedIndex = 0 when the profile has no audio
           // decoder.
           if (comboBoxExt_AudioDecoderConfigurationT.Items.Count > 0) {
-            AudioDecoderConfigurationItem vxAudioDecoderConfigurationItem1 = new AudioDecoderConfigurationItem(null);
-            comboBoxExt_AudioDecoderConfigurationT.Items.Insert(0, vxAudioDecoderConfigurationItem1);
+            AudioDecoderConfigurationItem newItem = new AudioDecoderConfigurationItem(null);
+            comboBoxExt_AudioDecoderConfigurationT.Items.Insert(0, newItem);
             comboBoxExt_AudioDecoderConfigurationT.Enabled = true;
           } else {
             comboBoxExt_AudioDecoderConfigurationT.Enabled = false;
@@ -61,12 +61,12 @@ namespace ONVIFConfigurationTool
         if ((!string.IsNullOrEmpty(conftoken))
             && (comboBoxExt_AudioDecoderConfigurationT.Items != null))
         {
-          foreach (AudioDecoderConfigurationItem vxAudioDecoderConfigurationItem1 in comboBoxExt_AudioDecoderConfigurationT.Items)
+          foreach (AudioDecoderConfigurationItem conf in comboBoxExt_AudioDecoderConfigurationT.Items)
           {
-                if (String.Compare(vxAudioDecoderConfigurationItem1.token, conftoken) == 0)
+                if (String.Compare(conf.token, conftoken) == 0)
                 {
-                    _orgAudioDecoderConfNodeT = TreeNodeMgr.GetAudioDecoderConfigurationNode(vxAudioDecoderConfigurationItem1.AudioDecoderConfiguration);
-                    comboBoxExt_AudioDecoderConfigurationT.SelectedItem = vxAudioDecoderConfigurationItem1;
+                    _orgAudioDecoderConfNodeT = TreeNodeMgr.GetAudioDecoderConfigurationNode(conf.AudioDecoderConfiguration);
+                    comboBoxExt_AudioDecoderConfigurationT.SelectedItem = conf;
                     break;
                 }
             }
@@ -76,9 +76,9 @@ namespace ONVIFConfigurationTool
       // are marshalled with Invoke. Invoke is synchronous, so the list is filled when this method
       // returns.
       if (InvokeRequired)
-        Invoke(yMethodInvoker1);
+        Invoke(updateFormUI);
       else
-        yMethodInvoker1();
+        updateFormUI();
     }
 
     /// <summary>
@@ -88,7 +88,7 @@ namespace ONVIFConfigurationTool
     /// </summary>
     private void UpdateProfilesTabArea_MetadataConfigurationT(DeviceInfo deviceinfo, string conftoken)
     {
-      MethodInvoker yMethodInvoker1 = new MethodInvoker(delegate
+      MethodInvoker updateFormUI = new MethodInvoker(delegate
       {
         comboBoxExt_MetadataConfigurationT.Items.Clear();
 
@@ -96,8 +96,8 @@ namespace ONVIFConfigurationTool
         {
           foreach (MetadataConfiguration val in deviceinfo.MetadataConfigurationListT)
           {
-            MetadataConfigurationItem vxMetadataConfigurationItem = new MetadataConfigurationItem(val);
-            comboBoxExt_MetadataConfigurationT.Items.Add(vxMetadataConfigurationItem);
+            MetadataConfigurationItem newItem = new MetadataConfigurationItem(val);
+            comboBoxExt_MetadataConfigurationT.Items.Add(newItem);
           }
 
          
@@ -106,8 +106,8 @@ namespace ONVIFConfigurationTool
           // entry is added.
           if (comboBoxExt_MetadataConfigurationT.Items.Count > 0)
           {
-            MetadataConfigurationItem vxMetadataConfigurationItem1 = new MetadataConfigurationItem(null);
-            comboBoxExt_MetadataConfigurationT.Items.Insert(0, vxMetadataConfigurationItem1);
+            MetadataConfigurationItem newItem = new MetadataConfigurationItem(null);
+            comboBoxExt_MetadataConfigurationT.Items.Insert(0, newItem);
             comboBoxExt_MetadataConfigurationT.Enabled = true;
           }
           else
@@ -126,21 +126,21 @@ namespace ONVIFConfigurationTool
         if ((!string.IsNullOrEmpty(conftoken))
             && (comboBoxExt_MetadataConfigurationT.Items != null))
         {
-          foreach (MetadataConfigurationItem vxMetadataConfigurationItem in comboBoxExt_MetadataConfigurationT.Items)
+          foreach (MetadataConfigurationItem conf in comboBoxExt_MetadataConfigurationT.Items)
           {
-                if (String.Compare(vxMetadataConfigurationItem.token, conftoken) == 0)
+                if (String.Compare(conf.token, conftoken) == 0)
                 {
-                    _orgMetadataConfNodeT = TreeNodeMgrT.GetMetadataConfigurationNode(vxMetadataConfigurationItem.MetadataConfiguration);
-                    comboBoxExt_MetadataConfigurationT.SelectedItem = vxMetadataConfigurationItem;
+                    _orgMetadataConfNodeT = TreeNodeMgrT.GetMetadataConfigurationNode(conf.MetadataConfiguration);
+                    comboBoxExt_MetadataConfigurationT.SelectedItem = conf;
                     break;
                 }
             }
         }
       });      
       if (InvokeRequired)
-        Invoke(yMethodInvoker1);
+        Invoke(updateFormUI);
       else
-        yMethodInvoker1();
+        updateFormUI();
     }
 
     /// <summary>
@@ -149,7 +149,7 @@ namespace ONVIFConfigurationTool
     /// </summary>
     private void UpdateProfilesTabArea_PTZConfigurationT(DeviceInfo deviceinfo, string conftoken)
     {
-      MethodInvoker yMethodInvoker1 = new MethodInvoker(delegate
+      MethodInvoker updateFormUI = new MethodInvoker(delegate
       {
         comboBoxExt_PTZConfigurationT.Items.Clear();
 
@@ -157,16 +157,16 @@ namespace ONVIFConfigurationTool
         {
           foreach (PTZConfiguration val in deviceinfo.PTZConfigurationListT)
           {
-            PTZConfigurationItem vxPTZConfigurationItem = new PTZConfigurationItem(val);
-            comboBoxExt_PTZConfigurationT.Items.Add(vxPTZConfigurationItem);
+            PTZConfigurationItem newItem = new PTZConfigurationItem(val);
+            comboBoxExt_PTZConfigurationT.Items.Add(newItem);
           }
 
           // The blank entry at index 0 stands for "no PTZ configuration" and is only present when
           // real entries exist.
           if (comboBoxExt_PTZConfigurationT.Items.Count > 0)
           {            
-			PTZConfigurationItem vxPTZConfigurationItem1 = new PTZConfigurationItem(null);
-            comboBoxExt_PTZConfigurationT.Items.Insert(0, vxPTZConfigurationItem1);
+			PTZConfigurationItem newItem = new PTZConfigurationItem(null);
+            comboBoxExt_PTZConfigurationT.Items.Insert(0, newItem);
             comboBoxExt_PTZConfigurationT.Enabled = true;
           }
           else
@@ -183,21 +183,21 @@ namespace ONVIFConfigurationTool
         if ((!string.IsNullOrEmpty(conftoken))
             && (comboBoxExt_PTZConfigurationT.Items != null))
         {
-          foreach (PTZConfigurationItem vxPTZConfigurationItem1 in comboBoxExt_PTZConfigurationT.Items)
+          foreach (PTZConfigurationItem conf in comboBoxExt_PTZConfigurationT.Items)
           {
-                if (String.Compare(vxPTZConfigurationItem1.token, conftoken) == 0)
+                if (String.Compare(conf.token, conftoken) == 0)
                 {
-                    _orgPtzConfNodeT = TreeNodeMgr.GetPTZConfigurationNode(vxPTZConfigurationItem1.PTZConfiguration, deviceinfo);
-                    comboBoxExt_PTZConfigurationT.SelectedItem = vxPTZConfigurationItem1;
+                    _orgPtzConfNodeT = TreeNodeMgr.GetPTZConfigurationNode(conf.PTZConfiguration, deviceinfo);
+                    comboBoxExt_PTZConfigurationT.SelectedItem = conf;
                     break;
                 }
             }
         }
       });
       if (InvokeRequired)
-        Invoke(yMethodInvoker1);
+        Invoke(updateFormUI);
       else
-        yMethodInvoker1();
+        updateFormUI();
     }
 
     /// <summary>
@@ -207,7 +207,7 @@ namespace ONVIFConfigurationTool
     /// </summary>
     private void UpdateProfileInformationT(ProfileItem profileitemT)
     {
-      MethodInvoker yMethodInvoker = new MethodInvoker(delegate
+      MethodInvoker updateFormUI = new MethodInvoker(delegate
       {
         try
         {
@@ -291,11 +291,11 @@ namespace ONVIFConfigurationTool
               }
               else
               {
-                foreach (AudioSourceConfigurationItem vxAudioSourceConfigurationItem in comboBoxExt_AudioSourceConfigurationT.Items)
+                foreach (AudioSourceConfigurationItem audioSource in comboBoxExt_AudioSourceConfigurationT.Items)
                 {
-                  if (String.Compare(vxAudioSourceConfigurationItem.token, val.Configurations.AudioSource.token) == 0)
+                  if (String.Compare(audioSource.token, val.Configurations.AudioSource.token) == 0)
                   {
-                    comboBoxExt_AudioSourceConfigurationT.SelectedItem = vxAudioSourceConfigurationItem;
+                    comboBoxExt_AudioSourceConfigurationT.SelectedItem = audioSource;
                     break;
                   }
                       
@@ -311,11 +311,11 @@ namespace ONVIFConfigurationTool
               }
               else
               {
-                foreach (AudioEncoder2ConfigurationItem vxAudioEncoder2ConfigurationItem in comboBoxExt_AudioEncoderConfigurationT.Items)
+                foreach (AudioEncoder2ConfigurationItem audioEncoder in comboBoxExt_AudioEncoderConfigurationT.Items)
                 {
-                  if (String.Compare(vxAudioEncoder2ConfigurationItem.token, val.Configurations.AudioEncoder.token) == 0)
+                  if (String.Compare(audioEncoder.token, val.Configurations.AudioEncoder.token) == 0)
                   {
-                    comboBoxExt_AudioEncoderConfigurationT.SelectedItem = vxAudioEncoder2ConfigurationItem;
+                    comboBoxExt_AudioEncoderConfigurationT.SelectedItem = audioEncoder;
 
                     break;
                   }              
@@ -388,11 +388,11 @@ namespace ONVIFConfigurationTool
               }
               else
               {
-                foreach (PTZConfigurationItem vxPTZConfigurationItem1 in comboBoxExt_PTZConfigurationT.Items)
+                foreach (PTZConfigurationItem ptz in comboBoxExt_PTZConfigurationT.Items)
                 {
-                  if (String.Compare(vxPTZConfigurationItem1.token, val.Configurations.PTZ.token) == 0)
+                  if (String.Compare(ptz.token, val.Configurations.PTZ.token) == 0)
                   {
-                    comboBoxExt_PTZConfigurationT.SelectedItem = vxPTZConfigurationItem1;
+                    comboBoxExt_PTZConfigurationT.SelectedItem = ptz;
                     break;
                   }
                 }
@@ -420,9 +420,9 @@ namespace ONVIFConfigurationTool
       });
 
       if (InvokeRequired)
-        Invoke(yMethodInvoker);
+        Invoke(updateFormUI);
       else
-        yMethodInvoker();
+        updateFormUI();
     }
 
     /// <summary>
@@ -445,7 +445,7 @@ namespace ONVIFConfigurationTool
       // Originals are captured from the freshly built node before it is added, so they describe
       // the device's settings rather than later edits.
       saveTempConfigurationTreeNodeT(tnParent);
-      MethodInvoker yMethodInvoker1 = new MethodInvoker(delegate
+      MethodInvoker updateFormUI = new MethodInvoker(delegate
       {
         if (treeView_ProfileTSettings.Nodes.Count > 0)
         {
@@ -458,9 +458,9 @@ namespace ONVIFConfigurationTool
       });
 
       if (InvokeRequired)
-        Invoke(yMethodInvoker1);
+        Invoke(updateFormUI);
       else
-        yMethodInvoker1();
+        updateFormUI();
     }
     #endregion
 
@@ -528,7 +528,7 @@ namespace ONVIFConfigurationTool
       // original.
       TreeNodeMgrT.UpdateTreeNode(orgNode, newNode);
 
-      MethodInvoker yMethodInvoker1 = new MethodInvoker(delegate
+      MethodInvoker updateFormUI = new MethodInvoker(delegate
       {
         try
         {
@@ -546,9 +546,9 @@ namespace ONVIFConfigurationTool
       });
 
       if (InvokeRequired)
-        Invoke(yMethodInvoker1);
+        Invoke(updateFormUI);
       else
-        yMethodInvoker1();
+        updateFormUI();
     }
 
     private void UpdateVideoSourceConfigurationTreeViewT(ProfileItem profileitem, VideoSourceConfiguration conf)
@@ -699,7 +699,7 @@ namespace ONVIFConfigurationTool
         {
         }
 
-        MethodInvoker yMethodInvoker1 = new MethodInvoker(delegate
+        MethodInvoker updateFormUI = new MethodInvoker(delegate
         {
           try
           {
@@ -711,9 +711,9 @@ namespace ONVIFConfigurationTool
         });
 
         if (InvokeRequired)
-          Invoke(yMethodInvoker1);
+          Invoke(updateFormUI);
         else
-          yMethodInvoker1();
+          updateFormUI();
       }
     }
 
@@ -825,7 +825,7 @@ namespace ONVIFConfigurationTool
             VideoSourceConfiguration conf = form.NewConf;
             if (conf != null)
             {
-              MethodInvoker yMethodInvoker1 = new MethodInvoker(delegate
+              MethodInvoker updateFormUI = new MethodInvoker(delegate
               {
                 // The update runs on the UI thread, so the lock only orders it against other code
                 // that locks the same combo box.
@@ -833,23 +833,23 @@ namespace ONVIFConfigurationTool
                 {
                   if (comboBoxExt_SelectProfileT.Items.Count > 0)
                   {
-                    foreach (ProfileItem vs in comboBoxExt_SelectProfileT.Items)
+                    foreach (ProfileItem pi in comboBoxExt_SelectProfileT.Items)
                     {
                         // Several profiles may share one video source configuration, so all
                         // matches by token are updated, not only the selected profile.
-                        if ((vs.MediaProfile != null) && (vs.MediaProfile.Configurations.VideoSource != null)
-                            && (String.Compare(vs.MediaProfile.Configurations.VideoSource.token, conf.token) == 0))
+                        if ((pi.MediaProfile != null) && (pi.MediaProfile.Configurations.VideoSource != null)
+                            && (String.Compare(pi.MediaProfile.Configurations.VideoSource.token, conf.token) == 0))
                         {
-                            vs.MediaProfile.Configurations.VideoSource = conf;
+                            pi.MediaProfile.Configurations.VideoSource = conf;
                         }
                     }
                   }
                 }
               });
               if (InvokeRequired)
-                Invoke(yMethodInvoker1);
+                Invoke(updateFormUI);
               else
-                yMethodInvoker1();
+                updateFormUI();
             }
             // The list is rebuilt with the edited token so the same configuration stays selected.
             UpdateProfilesTabArea_VideoSourceConfigurationT(deviceinfo, vsconfiguration.token);             
