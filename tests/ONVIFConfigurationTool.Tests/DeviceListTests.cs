@@ -9,7 +9,7 @@ using Xunit;
 namespace ONVIFConfigurationTool.Tests
 {
     /// <summary>
-    /// The device list and a device's information (issue 6).
+    /// The device list and a device's information.
     /// </summary>
     public class DeviceListTests
     {

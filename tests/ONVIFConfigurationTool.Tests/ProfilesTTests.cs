@@ -10,7 +10,7 @@ using Xunit;
 namespace ONVIFConfigurationTool.Tests
 {
     /// <summary>
-    /// The ProfilesT tab: Media2 profiles and their configurations (issue 8).
+    /// The ProfilesT tab: Media2 profiles and their configurations.
     /// </summary>
     public class ProfilesTTests
     {

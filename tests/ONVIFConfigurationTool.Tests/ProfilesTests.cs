@@ -7,7 +7,7 @@ using Xunit;
 namespace ONVIFConfigurationTool.Tests
 {
     /// <summary>
-    /// The Profiles tab: Media (ver10) profiles and their configurations (issue 7).
+    /// The Profiles tab: Media (ver10) profiles and their configurations.
     /// </summary>
     public class ProfilesTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace ONVIFConfigurationTool.Tests
 {
     /// <summary>
-    /// The device report of the Report tab (issue 9).
+    /// The device report of the Report tab.
     /// </summary>
     public class ReportTests
     {
