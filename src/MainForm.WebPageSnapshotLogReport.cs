@@ -465,8 +465,7 @@ namespace ONVIFConfigurationTool
                             using (StringReader sr = new StringReader(orglog))
                             {
                                 // Reading continues to the end of the text, blank lines included.
-                                // Each line is rewritten
-                                // with Environment.NewLine endings.
+                                // Each line is rewritten with Environment.NewLine endings.
                                 do
                                 {
                                     oneline = sr.ReadLine();
