@@ -113,9 +113,8 @@ namespace ONVIFConfigurationTool
             this.textBoxExt_token.Text = selectedVSC.token;
             this.textBoxExt_UseCount.Text = selectedVSC.UseCount.ToString();
 
-            // The Rotate options are read through VideoSourceConfigurationOptions.Extension
-            // without a null check, so that extension must be present.
-            if (this._deviceinfo.VideoSourceConfigurationOptions.Extension.Rotate != null)
+            // The Rotate options are read only when the device options carry their extension.
+            if (this._deviceinfo.VideoSourceConfigurationOptions.Extension != null && this._deviceinfo.VideoSourceConfigurationOptions.Extension.Rotate != null)
             {
                 foreach (int s in this._deviceinfo.VideoSourceConfigurationOptions.Extension.Rotate.DegreeList)
                 {
@@ -195,6 +194,7 @@ namespace ONVIFConfigurationTool
                     // Mode items are added in the order of the device options list. The
                     // SelectedIndex assignment below relies on that order matching the enum
                     // values, with MANUAL at 0 and AUTO at 1.
+                    if (this._deviceinfo.VideoSourceConfigurationOptions.Extension != null && this._deviceinfo.VideoSourceConfigurationOptions.Extension.Extension != null)
                     foreach(SceneOrientationMode i in this._deviceinfo.VideoSourceConfigurationOptions.Extension.Extension.SceneOrientationMode)
                     {
                         int mode = i.GetHashCode();

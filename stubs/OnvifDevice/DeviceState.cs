@@ -48,6 +48,8 @@ namespace OnvifDevice
         public string Name = "StandInCamera", Location = "TestLab";
         /// <summary>Whether GetServices lists the Media2 service (false: a device with Media only).</summary>
         public bool ListsMedia2 = true;
+        /// <summary>Whether the video source options carry their extension (false: a device without rotate or scene orientation).</summary>
+        public bool VideoSourceOptionsExtension = true;
         public readonly string EndpointReference = "urn:uuid:" + Guid.NewGuid();
         public readonly string ServiceRoot;
 

@@ -75,7 +75,7 @@ namespace OnvifDevice
             return new VideoSourceConfigurationOptions
             {
                 VideoSourceTokensAvailable = s.VideoSources.Select(v => v.token).ToArray(),
-                Extension = new VideoSourceConfigurationOptionsExtension
+                Extension = !s.VideoSourceOptionsExtension ? null : new VideoSourceConfigurationOptionsExtension
                 {
                     Rotate = new RotateOptions { Mode = new[] { RotateMode.OFF, RotateMode.ON, RotateMode.AUTO }, DegreeList = new[] { 0, 90, 180, 270 } },
                     Extension = new VideoSourceConfigurationOptionsExtension2 { SceneOrientationMode = new[] { SceneOrientationMode.MANUAL, SceneOrientationMode.AUTO } }

@@ -309,6 +309,13 @@ namespace ONVIFConfigurationTool.Tests
                 Assert.Equal("ON", d.Do(() => d.Get<ComboBox>("comboBoxExt_Mode").Text));
                 d.ClickField("button_Cancel");
                 Closed(d);
+
+                // Options without their extension: the editor still opens, with no rotate modes.
+                app.Device.State.VideoSourceOptionsExtension = false;
+                d = Edit(app, "VideoSource");
+                Assert.Empty(d.Do(() => d.Get<ComboBox>("comboBoxExt_Mode").Items.Cast<object>().ToArray()));
+                d.ClickField("button_Cancel");
+                Closed(d);
             }
         }
 
